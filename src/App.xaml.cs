@@ -1,11 +1,12 @@
+using System.Threading;
 using System.Windows;
 
 namespace HanziFloat
 {
     public partial class App : Application
     {
-        private static System.Threading.Mutex? _singleInstanceMutex;
-        private static System.Threading.EventWaitHandle? _showEvent;
+        private static Mutex? _singleInstanceMutex;
+        private static EventWaitHandle? _showEvent;
         private static string SingleInstanceName => "FloatSingleInstance_Vocab_fr";
         private static string ShowEventName => "FloatShow_Vocab_fr";
 
@@ -15,14 +16,14 @@ namespace HanziFloat
             bool isNew;
             // Ownership is granted only when isNew is true; a second copy gets a handle it does
             // not own.
-            _singleInstanceMutex = new System.Threading.Mutex(true, SingleInstanceName, out isNew);
+            _singleInstanceMutex = new Mutex(true, SingleInstanceName, out isNew);
             if (!isNew)
             {
                 try
                 {
                     // Opening by the shared name reaches the first copy's event; AutoReset wakes
                     // its single waiting thread once.
-                    using var h = new System.Threading.EventWaitHandle(false, System.Threading.EventResetMode.AutoReset, ShowEventName);
+                    using var h = new EventWaitHandle(false, EventResetMode.AutoReset, ShowEventName);
                     h.Set();
                 }
                 catch { }
@@ -30,8 +31,8 @@ namespace HanziFloat
                 return;
             }
 
-            _showEvent = new System.Threading.EventWaitHandle(false, System.Threading.EventResetMode.AutoReset, ShowEventName);
-            System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+            _showEvent = new EventWaitHandle(false, EventResetMode.AutoReset, ShowEventName);
+            ThreadPool.QueueUserWorkItem(_ =>
             {
                 while (true)
                 {
